@@ -1,0 +1,13 @@
+using UnityEngine;
+
+/// <summary>
+/// The player's half of the court: counts the ball's bounces in it since the last shot.
+/// </summary>
+[System.Serializable]
+public class Dentro0 : MonoBehaviour {
+
+	[System.NonSerialized]
+	 static public int rimbalzo;
+
+	public virtual void OnTriggerEnter (Collider other){ if(other.tag=="Ball") rimbalzo++;}
+}

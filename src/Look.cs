@@ -1,0 +1,9 @@
+/// <summary>
+/// How fast the camera follows; the player's serve sets it.
+/// </summary>
+[System.Serializable]
+public class Look {
+
+	[System.NonSerialized]
+	 static public float damping;
+}
