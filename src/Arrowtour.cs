@@ -41,6 +41,7 @@ public class Arrowtour : MonoBehaviour {
 		
 	}
 		
+	select();
 	}
 
 	/// <summary>
