@@ -56,16 +56,14 @@ public static class Host {
 
 	static float Number (string word) { return float.Parse(word, CultureInfo.InvariantCulture); }
 
-	static GameObject Find (string name) {
-		GameObject found = Engine.objects.Find(gameObject => gameObject.name == name);
-		if (found == null) throw new ArgumentException(name + " is not in the scene");
-		return found;
-	}
+	static GameObject Named (string name) { return Engine.objects.Find(gameObject => gameObject.name == name); }
+
+	static GameObject Find (string name) { return Named(name) ?? throw new ArgumentException(name + " is not in the scene"); }
 
 	/// <summary>The level, what a player would see or hear of the object, and the network calls made.</summary>
 	static string Show (string name) {
 		StringBuilder text = new StringBuilder("level: " + Application.loadedLevelName + "\n");
-		GameObject shown = Engine.objects.Find(gameObject => gameObject.name == name);
+		GameObject shown = Named(name);
 		if (shown == null) text.Append(name + ": not in the scene\n");
 		else {
 			text.Append(name + ": " + (shown.activeSelf ? "active" : "inactive") + ", position " + shown.transform.position + "\n");

@@ -16,7 +16,6 @@ namespace UnityEngine {
 			if (obj == null) return;
 			obj.destroyed = true;
 			if (obj is GameObject gameObject) Engine.objects.Remove(gameObject);
-			if (obj is Component component) component.gameObject.components.Remove(component);
 		}
 	}
 
