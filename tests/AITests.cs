@@ -3,7 +3,6 @@ using Xunit;
 
 public class AITests : Play {
 
-	static Vector3 Ball () { return GameObject.Find("Ball").rigidbody.velocity; }
 	static Vector3 Opponent () { return GameObject.Find("AI").transform.position; }
 
 	/// <summary>The player serves into the service box, and the ball goes to x, y, z.</summary>

@@ -25,6 +25,9 @@ public abstract class Play {
 		Host.Load(level);
 	}
 
+	/// <summary>The ball's velocity.</summary>
+	protected static Vector3 Ball () { return GameObject.Find("Ball").rigidbody.velocity; }
+
 	protected static void Do (params string[] lines) {
 		foreach (string line in lines) Assert.Equal("", Host.Do(line));
 	}

@@ -3,7 +3,6 @@ using Xunit;
 
 public class PlayerTests : Play {
 
-	static Vector3 Ball () { return GameObject.Find("Ball").rigidbody.velocity; }
 	static Charge1 Player () { return GameObject.Find("Player").GetComponent<Charge1>(); }
 
 	[Fact]
