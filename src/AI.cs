@@ -351,8 +351,8 @@ public class AI : MonoBehaviour {
 	
 	
 	
-	// A new player shot resets the swing side so the next return picks again.
-	if(Interact.colpita1 == acg){
+	// A new player shot resets the swing side until it bounces, so the next return picks again.
+	if(Interact.colpita1 == acg && Dentro1.rimbalzo == 0){
 	
 	forehand = false;
 	backhand = false;

@@ -116,7 +116,7 @@ public class Charge1 : MonoBehaviour {
 				// Run direction comes from the pad angle in radians: within ±0.85 forward, 0.85 to
 				// 2.15 right, -0.85 to -2.15 left, beyond ±2.15 back. An angle of exactly 0.85 or
 				// 2.15 matches none.
-				if (touch.x > 0.1 && character.enabled == uj) {						
+				if ((touch.x > 0.1 || touch.y > 0.1) && character.enabled == uj) {						
 			if (moveTouchPad.outputAngleRad > -0.85 && moveTouchPad.outputAngleRad < 0.85) male00.animation.CrossFade("run");
 			if (moveTouchPad.outputAngleRad > 0.85 && moveTouchPad.outputAngleRad < 2.15) male00.animation.CrossFade("runright");	
 			if (moveTouchPad.outputAngleRad < -0.85 && moveTouchPad.outputAngleRad > -2.15) male00.animation.CrossFade("runleft");
@@ -311,13 +311,12 @@ public class Charge1 : MonoBehaviour {
 	            shotforce = -8;   
 	            shothigh = 0;
 	        }
-	        // Unlike the two lines above, the low-power choice here reads the swipe y, not the
-	        // joystick y, so both inputs feed one decision while the joystick is pressed.
-	        if (distance <= 7.5 && !(Joystick1.swipeangle.y >= 0)) {
+	        // While the joystick is pressed its y picks the pair, as it aims the shot below.
+	        if (distance <= 7.5 && !(JoystickCircle.outputXY.y >= 0)) {
 	            shotforce = -10; 
 	            shothigh = 1;
 	        }
-	        if (distance > 7.5 && !(Joystick1.swipeangle.y >= 0)) {
+	        if (distance > 7.5 && !(JoystickCircle.outputXY.y >= 0)) {
 	            shotforce = -5;   
 	            shothigh = 0; 
 	        }
