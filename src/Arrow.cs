@@ -21,14 +21,13 @@ public class Arrow : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () {
 
-		bool y = true;
 		
 	
 	
 	
 	// Touches count only while the arrow is at least half visible and enabled, so a faded arrow
 	// can't be pressed.
-	if(GameObject.Find("Arrow").guiTexture.color.a >= 0.5f && GameObject.Find("Arrow").guiTexture.enabled == y)
+	if(GameObject.Find("Arrow").guiTexture.color.a >= 0.5f && GameObject.Find("Arrow").guiTexture.enabled)
 	if(Input.touchCount > 0){
 
 			

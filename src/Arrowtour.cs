@@ -18,12 +18,11 @@ public class Arrowtour : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () {
 
-		bool y = true;
 		
 	
 	
 	
-	if(GameObject.Find("Arrowtour").guiTexture.color.a >= 0.5f && GameObject.Find("Arrowtour").guiTexture.enabled == y)
+	if(GameObject.Find("Arrowtour").guiTexture.color.a >= 0.5f && GameObject.Find("Arrowtour").guiTexture.enabled)
 	if(Input.touchCount > 0){
 
 			
@@ -50,10 +49,8 @@ public class Arrowtour : MonoBehaviour {
 	/// </summary>
 	public virtual void select (){
 
-    bool tr = true;
 
-	if(fadingin==tr){  
-	int a = 0;
+	if(fadingin){  
 	
 	Color newGame = GameObject.Find("New Game").guiTexture.color;
 	newGame.a -=  Time.deltaTime / 2;
@@ -70,7 +67,7 @@ public class Arrowtour : MonoBehaviour {
 	
 	Color color = guiTexture.color;           
     // Zeroes this texture's blue channel every call while fading.
-    color.b = a;            
+    color.b = 0;            
     guiTexture.color = color; 
 	
 	if(GameObject.Find("New Game").guiTexture.color.a <= 0 ){
