@@ -96,7 +96,6 @@ public class Charge1 : MonoBehaviour {
 	
 	public void Update () {
 		
-		bool uj = true;
 		
 		// Fetched lazily because wait() re-enables it and both hit branches disable it.
 		if (character == null) character = GetComponent<CharacterController>();
@@ -116,7 +115,7 @@ public class Charge1 : MonoBehaviour {
 				// Run direction comes from the pad angle in radians: within ±0.85 forward, 0.85 to
 				// 2.15 right, -0.85 to -2.15 left, beyond ±2.15 back. An angle of exactly 0.85 or
 				// 2.15 matches none.
-				if ((touch.x > 0.1 || touch.y > 0.1) && character.enabled == uj) {						
+				if ((touch.x > 0.1 || touch.y > 0.1) && character.enabled) {						
 			if (moveTouchPad.outputAngleRad > -0.85 && moveTouchPad.outputAngleRad < 0.85) male00.animation.CrossFade("run");
 			if (moveTouchPad.outputAngleRad > 0.85 && moveTouchPad.outputAngleRad < 2.15) male00.animation.CrossFade("runright");	
 			if (moveTouchPad.outputAngleRad < -0.85 && moveTouchPad.outputAngleRad > -2.15) male00.animation.CrossFade("runleft");
@@ -128,9 +127,9 @@ public class Charge1 : MonoBehaviour {
 				// while a swing holds stopanimation.
 				if (!Onar.qb) {
 			    	if (touch.x == 0 && !stopanimation) male00.animation.CrossFade("idle");
-                    if (!stopanimation && Joystick1.pressed == uj) male00.animation.CrossFade("idle");                  
+                    if (!stopanimation && Joystick1.pressed) male00.animation.CrossFade("idle");                  
                 }
-                if (Onar.qb == uj) {
+                if (Onar.qb) {
                 	if (!stopanimation && !Joystick1.pressed) male00.animation.CrossFade("idle");  	
                 }							
 			}
@@ -139,7 +138,7 @@ public class Charge1 : MonoBehaviour {
             if (distance > 7.5) {
                 // Ball at or left of the player in x picks forehand. When x is equal both this and
                 // the backhand check could match, but stopanimation set here blocks the second.
-                if (myTransform.position.x >= ball.transform.position.x && !stopanimation && tiro == uj && ballubica <= 4) {
+                if (myTransform.position.x >= ball.transform.position.x && !stopanimation && tiro && ballubica <= 4) {
                     forehand = true;
                     
                     // Backward input on either the joystick or the swipe turns a baseline swing
@@ -154,7 +153,7 @@ public class Charge1 : MonoBehaviour {
                     stopanimation = true;
                 }  
 
-                if (myTransform.position.x <= ball.transform.position.x && !stopanimation && tiro == uj && ballubica <= 4) {
+                if (myTransform.position.x <= ball.transform.position.x && !stopanimation && tiro && ballubica <= 4) {
                     backhand = true;
                     
                     if (JoystickCircle.outputXY.y < 0 || Joystick1.swipeangle.y < 0) {
@@ -170,7 +169,7 @@ public class Charge1 : MonoBehaviour {
 
     			// Second swing phase: runs after the first set forehand, once the ball is within
     			// 2, and clears the flag so it plays once.
-    			if (distance > 7.5 && forehand == uj && ballubica <= 2) {
+    			if (distance > 7.5 && forehand && ballubica <= 2) {
 
                         if (JoystickCircle.outputXY.y < 0 || Joystick1.swipeangle.y < 0) {
                     		male00.animation.Play("volleyfor2");
@@ -182,7 +181,7 @@ public class Charge1 : MonoBehaviour {
                 }
                 
                 
-                if (distance > 7.5 && backhand == uj && ballubica <= 2) {
+                if (distance > 7.5 && backhand && ballubica <= 2) {
 
                           if (JoystickCircle.outputXY.y < 0 || Joystick1.swipeangle.y < 0) {
                     		male00.animation.Play("volleyback2");
@@ -195,26 +194,26 @@ public class Charge1 : MonoBehaviour {
 
 		
 			} else if (distance <= 7.5) {						
-                if (myTransform.position.x >= ball.transform.position.x && !stopanimation && tiro == uj && ballubica <= 4) {
+                if (myTransform.position.x >= ball.transform.position.x && !stopanimation && tiro && ballubica <= 4) {
                     forehand = true;
                     male00.animation.Play("volleyfor1");
                     stopanimation = true;
                 } 
 
-                if (myTransform.position.x <= ball.transform.position.x && !stopanimation && tiro == uj && ballubica <= 4) {
+                if (myTransform.position.x <= ball.transform.position.x && !stopanimation && tiro && ballubica <= 4) {
                     backhand = true;
                     male00.animation.Play("volleyback1");
                     stopanimation = true;
                 }                                 
 
-    			if (distance <= 7.5 && forehand == uj && ballubica <= 2) {
+    			if (distance <= 7.5 && forehand && ballubica <= 2) {
 
                         male00.animation.Play("volleyfor2");
                     forehand = false;
                 }
                 
                 
-                if (distance <= 7.5 && backhand == uj && ballubica <= 2) {
+                if (distance <= 7.5 && backhand && ballubica <= 2) {
 
                         male00.animation.Play("volleyback2");
                     backhand = false;
@@ -225,7 +224,7 @@ public class Charge1 : MonoBehaviour {
 		// While a swing is committed the CharacterController is off and the player is pulled to
 		// 0.6 beside the ball in x, fast in x (rate 3) and slowly in z (rate 0.5), so the racket
 		// lines up with it.
-		if (forehand == uj) {
+		if (forehand) {
 		character.enabled = false;
 		float smoothn = Mathf.Lerp(myTransform.position.x, ball.transform.position.x + 0.6f, Time.deltaTime * 3);
 		Vector3 newPosij = myTransform.position;
@@ -238,7 +237,7 @@ public class Charge1 : MonoBehaviour {
 		myTransform.position = newPosij1;
 		}
 		
-		if (backhand == uj) {
+		if (backhand) {
 		character.enabled = false;
 		float smoothno = Mathf.Lerp(myTransform.position.x, ball.transform.position.x - 0.6f, Time.deltaTime * 3);
 		Vector3 newPosijo = myTransform.position;
@@ -358,7 +357,7 @@ public class Charge1 : MonoBehaviour {
 	        }
 	    }
 	    
-		if (Onar.qb == uj && inTrigger && tiro) {
+		if (Onar.qb && inTrigger && tiro) {
 			
         	if (myTransform.position.z - ball.transform.position.z <= 0.3 && ballubica <= 1.3) {
 		        
@@ -422,7 +421,7 @@ public class Charge1 : MonoBehaviour {
                 
         	}
         	
-		if (Onar.qb == uj && Joystick1.pressed && inTrigger && !Interact.colpita1 && !Interact.colpita0) {           
+		if (Onar.qb && Joystick1.pressed && inTrigger && !Interact.colpita1 && !Interact.colpita0) {           
                 male00.animation.Play("serve2");
 
                 Vector3 myNewVel = new Vector3(0, 0, 0);
