@@ -57,7 +57,6 @@ public class AI : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () {
 			
-	bool acg = true;
 	
 	
 	// Distance to the ball scales the tracking speed below. At distance zero 8/distance is
@@ -69,7 +68,7 @@ public class AI : MonoBehaviour {
 	if(Labeldifficulty.difficulty == 0){
     // Chase only while the player's shot is live: the player has hit, the AI has not, the first
     // serve is over and the InS DentroS component is disabled.
-    if(Interact.colpita0 == false && Interact.colpita1==acg && Servizio.prima==false && GameObject.FindWithTag("InS").GetComponent<DentroS>().enabled==false){
+    if(Interact.colpita0 == false && Interact.colpita1 && Servizio.prima==false && GameObject.FindWithTag("InS").GetComponent<DentroS>().enabled==false){
 
 			if(Round.turno == 1){
 			// Lerp factor = deltaTime * min(8/distance, cap). At distance 4 and 60 fps that is
@@ -124,7 +123,7 @@ public class AI : MonoBehaviour {
 		risposta=false;
 		}
 		
-		else if(Interact.colpita0 == acg && risposta==false){
+		else if(Interact.colpita0 && risposta==false){
 		float palle = Mathf.Lerp(myTransform.position.x, cube.transform.position.x, Time.deltaTime*0.5f);	
 			Vector3 pos = myTransform.position;
 			pos.x=palle;
@@ -141,7 +140,7 @@ public class AI : MonoBehaviour {
 
 		
 	if(Labeldifficulty.difficulty == 1){
-    if(Interact.colpita0==false && Interact.colpita1==acg && Servizio.prima==false && GameObject.FindWithTag("InS").GetComponent<DentroS>().enabled==false){
+    if(Interact.colpita0==false && Interact.colpita1 && Servizio.prima==false && GameObject.FindWithTag("InS").GetComponent<DentroS>().enabled==false){
 
 			if(Round.turno == 1){
 			float palle = Mathf.Lerp(myTransform.position.x, target.transform.position.x, Time.deltaTime*Mathf.Clamp(8/distance,0,1.4f));	
@@ -192,7 +191,7 @@ public class AI : MonoBehaviour {
 		risposta=false;
 		}
 		
-		else if(Interact.colpita0 == acg && risposta==false){
+		else if(Interact.colpita0 && risposta==false){
 		float palle = Mathf.Lerp(myTransform.position.x, cube.transform.position.x, Time.deltaTime*0.5f);	
 			Vector3 pos = myTransform.position;
 			pos.x=palle;
@@ -215,7 +214,7 @@ public class AI : MonoBehaviour {
 		
 		
 	if(Labeldifficulty.difficulty == 2){
-    if(Interact.colpita0==false && Interact.colpita1==acg && Servizio.prima==false && GameObject.FindWithTag("InS").GetComponent<DentroS>().enabled==false){
+    if(Interact.colpita0==false && Interact.colpita1 && Servizio.prima==false && GameObject.FindWithTag("InS").GetComponent<DentroS>().enabled==false){
 
 			if(Round.turno == 1){
 			float palle = Mathf.Lerp(myTransform.position.x, target.transform.position.x, Time.deltaTime*Mathf.Clamp(8/distance,0,1.8f));	
@@ -264,7 +263,7 @@ public class AI : MonoBehaviour {
 		risposta=false;
 		}
 		
-		else if(Interact.colpita0 == acg && risposta==false){
+		else if(Interact.colpita0 && risposta==false){
 		float palle = Mathf.Lerp(myTransform.position.x, cube.transform.position.x, Time.deltaTime*0.5f);	
 			Vector3 pos = myTransform.position;
 			pos.x=palle;
@@ -279,42 +278,42 @@ public class AI : MonoBehaviour {
 		
 	// Scenes ending in p and ps choose serve direction: tiro1 offsets negative x, tiro2 positive.
 	// Serves need lancio set; returns below need it clear.
-	if(inTrigger  == acg && Servizio0.lancio == acg && Application.loadedLevelName == "Tennis Single Serve0p"){
+	if(inTrigger && Servizio0.lancio && Application.loadedLevelName == "Tennis Single Serve0p"){
 	
 		tiro1();
 	
 	}
 	
 	
-	if(inTrigger == acg && Servizio0.lancio == acg && Application.loadedLevelName == "Tennis Single Serve0ps"){
+	if(inTrigger && Servizio0.lancio && Application.loadedLevelName == "Tennis Single Serve0ps"){
 	
 		tiro2();
 	
 	}
 	
 	
-	if(inTrigger == acg && Servizio0.lancio == false && Application.loadedLevelName == "Tennis Single Serve1p"){
+	if(inTrigger && Servizio0.lancio == false && Application.loadedLevelName == "Tennis Single Serve1p"){
 	
 	tiro();
 	
 	}
 	
 	
-	if(inTrigger == acg && Servizio0.lancio == false && Application.loadedLevelName == "Tennis Single Serve1ps"){
+	if(inTrigger && Servizio0.lancio == false && Application.loadedLevelName == "Tennis Single Serve1ps"){
 	
 	tiro();
 	
 	}
 	
 	
-	if(inTrigger == acg && Servizio0.lancio == false && Application.loadedLevelName == "Tennis Single Serve0p"){
+	if(inTrigger && Servizio0.lancio == false && Application.loadedLevelName == "Tennis Single Serve0p"){
 	
 	tiro();
 	
 	}
 
 	
-	if(inTrigger == acg && Servizio0.lancio == false && Application.loadedLevelName == "Tennis Single Serve0ps"){
+	if(inTrigger && Servizio0.lancio == false && Application.loadedLevelName == "Tennis Single Serve0ps"){
 	
 	tiro();
 	
@@ -324,10 +323,10 @@ public class AI : MonoBehaviour {
 	
 	// The trigger radius is set to 1.5 when the player hits and never reset here, so the AI
 	// reaches wider for returns.
-	if(Interact.colpita1 == acg) GetComponent < SphereCollider > ().radius = 1.5f;
+	if(Interact.colpita1) GetComponent < SphereCollider > ().radius = 1.5f;
 	
 
-	if(Interact.colpita1 == acg && Servizio0.lancio == false && GameObject.FindWithTag("InS").GetComponent<DentroS>().enabled==false) Male01.animation.CrossFade("run");
+	if(Interact.colpita1 && Servizio0.lancio == false && GameObject.FindWithTag("InS").GetComponent<DentroS>().enabled==false) Male01.animation.CrossFade("run");
 	if(Interact.colpita1 == false && Servizio0.lancio == false) Male01.animation.CrossFade("idle");
 	
 	
@@ -343,8 +342,8 @@ public class AI : MonoBehaviour {
 	
 	
 	// Within 3 units the windup swaps to the follow-through clip of the chosen side.
-	if(Servizio0.lancio == false && distance <= 3 && forehand == acg) Male01.animation.CrossFade("forehand2");
-	if(Servizio0.lancio == false && distance <= 3 && backhand == acg) Male01.animation.CrossFade("backhand2");	
+	if(Servizio0.lancio == false && distance <= 3 && forehand) Male01.animation.CrossFade("forehand2");
+	if(Servizio0.lancio == false && distance <= 3 && backhand) Male01.animation.CrossFade("backhand2");	
 	
 	
 	
@@ -352,7 +351,7 @@ public class AI : MonoBehaviour {
 	
 	
 	// A new player shot resets the swing side until it bounces, so the next return picks again.
-	if(Interact.colpita1 == acg && Dentro1.rimbalzo == 0){
+	if(Interact.colpita1 && Dentro1.rimbalzo == 0){
 	
 	forehand = false;
 	backhand = false;
