@@ -329,15 +329,13 @@ public class Charge1 : MonoBehaviour {
 		        {
            		// Zeroing velocity and turning gravity off before the new velocity is set means
            		// the ball's incoming speed never adds to the shot.
-           		Vector3 myNewVel = new Vector3(0, 0, 0);
-           		ball.rigidbody.velocity = myNewVel;
+           		ball.rigidbody.velocity = Vector3.zero;
 		       	ball.rigidbody.useGravity = false;
 		 		// Launch velocity: x steers with the joystick and pulls toward x = 1945, y is 80
 		 		// minus the ball height plus lift, z is the more negative of shotforce - 4 -
 		 		// power/10 and shotforce - 7. With shotforce -8 and thePower 50: z = min(-17, -15)
 		 		// = -17.
-		 		Vector3 myNewVel00 = new Vector3((-JoystickCircle.outputXY.x * 4) + (1945 - transform.position.x), 80 - (ball.transform.position.y - shothigh), Mathf.Min(shotforce - 4 - (Joystick1.thePower / 10), shotforce - 7));
-		        ball.rigidbody.velocity = myNewVel00;
+		 		ball.rigidbody.velocity = new Vector3((-JoystickCircle.outputXY.x * 4) + (1945 - transform.position.x), 80 - (ball.transform.position.y - shothigh), Mathf.Min(shotforce - 4 - (Joystick1.thePower / 10), shotforce - 7));
 		        ball.rigidbody.useGravity = true;
 		        audio.Play();
 		         Joystick1.increasing = false;
@@ -361,17 +359,11 @@ public class Charge1 : MonoBehaviour {
 			
         	if (myTransform.position.z - ball.transform.position.z <= 0.3 && ballubica <= 1.3) {
 		        
-           		Vector3 myNewVel11 = new Vector3(0, 0, 0);
-           		ball.rigidbody.velocity = myNewVel11;
+           		ball.rigidbody.velocity = Vector3.zero;
 		       	ball.rigidbody.useGravity = false;
-		       	Vector3 myNewVel33 = Vector3.zero;
-		       	Vector3 myNewVel44 = Vector3.zero;
-		       	// Pressed joystick aims with joystick x, otherwise with swipe x; the other vector
-		       	// stays zero and is never applied.
-		       	if (Joystick1.pressed) myNewVel33 = new Vector3((-JoystickCircle.outputXY.x * 4) + (1945 - transform.position.x), 80 - (ball.transform.position.y - shothigh), Mathf.Min(shotforce - 4 - (Joystick1.thePower / 10), shotforce - 7));
-		       	if (!Joystick1.pressed) myNewVel44 = new Vector3((-Joystick1.swipeangle.x * 4) + (1945 - transform.position.x), 80 - (ball.transform.position.y - shothigh), Mathf.Min(shotforce - 4 - (Joystick1.thePower / 10), shotforce - 7));
-		        if (Joystick1.pressed) ball.rigidbody.velocity = myNewVel33;
-		        if (!Joystick1.pressed) ball.rigidbody.velocity = myNewVel44;
+		       	// Pressed joystick aims with joystick x, otherwise with swipe x.
+		       	if (Joystick1.pressed) ball.rigidbody.velocity = new Vector3((-JoystickCircle.outputXY.x * 4) + (1945 - transform.position.x), 80 - (ball.transform.position.y - shothigh), Mathf.Min(shotforce - 4 - (Joystick1.thePower / 10), shotforce - 7));
+		       	if (!Joystick1.pressed) ball.rigidbody.velocity = new Vector3((-Joystick1.swipeangle.x * 4) + (1945 - transform.position.x), 80 - (ball.transform.position.y - shothigh), Mathf.Min(shotforce - 4 - (Joystick1.thePower / 10), shotforce - 7));
 		        ball.rigidbody.useGravity = true;
 		        audio.Play();
 		         Joystick1.increasing = false;
@@ -395,13 +387,11 @@ public class Charge1 : MonoBehaviour {
             if (!Onar.qb && Joystick1.pressed && inTrigger && !Interact.colpita1 && !Interact.colpita0) {           
                 male00.animation.Play("serve2");
 
-                Vector3 myNewVel11 = new Vector3(0, 0, 0);
-                ball.rigidbody.velocity = myNewVel11;
+                ball.rigidbody.velocity = Vector3.zero;
                 ball.rigidbody.useGravity = false;
                 // Serve velocity grows with charged power: thePower 60 gives y = 1.2 and z = -15 -
                 // 10 = -25. Power is integer-divided only if thePower is an integer.
-                Vector3 myNewVel332 = new Vector3(-JoystickCircle.outputXY.x * 10, (Joystick1.thePower / 50), -15 - (Joystick1.thePower / 6));
-                ball.rigidbody.velocity = myNewVel332;
+                ball.rigidbody.velocity = new Vector3(-JoystickCircle.outputXY.x * 10, (Joystick1.thePower / 50), -15 - (Joystick1.thePower / 6));
                 ball.rigidbody.useGravity = true;
                 audio.Play();
                 Joystick1.increasing = false;
@@ -424,11 +414,9 @@ public class Charge1 : MonoBehaviour {
 		if (Onar.qb && Joystick1.pressed && inTrigger && !Interact.colpita1 && !Interact.colpita0) {           
                 male00.animation.Play("serve2");
 
-                Vector3 myNewVel = new Vector3(0, 0, 0);
-                ball.rigidbody.velocity = myNewVel;
+                ball.rigidbody.velocity = Vector3.zero;
                 ball.rigidbody.useGravity = false;
-                Vector3 myNewVel33 = new Vector3(-Joystick1.swipeangle.x * 10, (Joystick1.thePower / 50), -15 - (Joystick1.thePower / 6));
-                ball.rigidbody.velocity = myNewVel33;
+                ball.rigidbody.velocity = new Vector3(-Joystick1.swipeangle.x * 10, (Joystick1.thePower / 50), -15 - (Joystick1.thePower / 6));
                 ball.rigidbody.useGravity = true;
                 audio.Play();
                 Joystick1.increasing = false;
