@@ -226,28 +226,28 @@ public class Charge1 : MonoBehaviour {
 		// lines up with it.
 		if (forehand) {
 		character.enabled = false;
-		float smoothn = Mathf.Lerp(myTransform.position.x, ball.transform.position.x + 0.6f, Time.deltaTime * 3);
-		Vector3 newPosij = myTransform.position;
-		newPosij.x = smoothn;
-		myTransform.position = newPosij;
+		float smoothX = Mathf.Lerp(myTransform.position.x, ball.transform.position.x + 0.6f, Time.deltaTime * 3);
+		Vector3 newPosX = myTransform.position;
+		newPosX.x = smoothX;
+		myTransform.position = newPosX;
 		
-		float smoothn1 = Mathf.Lerp(myTransform.position.z, ball.transform.position.z, Time.deltaTime * 0.5f);
-		Vector3 newPosij1 = myTransform.position;
-		newPosij1.z = smoothn1;
-		myTransform.position = newPosij1;
+		float smoothZ = Mathf.Lerp(myTransform.position.z, ball.transform.position.z, Time.deltaTime * 0.5f);
+		Vector3 newPosZ = myTransform.position;
+		newPosZ.z = smoothZ;
+		myTransform.position = newPosZ;
 		}
 		
 		if (backhand) {
 		character.enabled = false;
-		float smoothno = Mathf.Lerp(myTransform.position.x, ball.transform.position.x - 0.6f, Time.deltaTime * 3);
-		Vector3 newPosijo = myTransform.position;
-		newPosijo.x = smoothno;
-		myTransform.position = newPosijo;
+		float smoothX = Mathf.Lerp(myTransform.position.x, ball.transform.position.x - 0.6f, Time.deltaTime * 3);
+		Vector3 newPosX = myTransform.position;
+		newPosX.x = smoothX;
+		myTransform.position = newPosX;
 		
-		float smoothno1 = Mathf.Lerp(myTransform.position.z, ball.transform.position.z, Time.deltaTime * 0.5f);
-		Vector3 newPosijo1 = myTransform.position;
-		newPosijo1.z = smoothno1;
-		myTransform.position = newPosijo1;
+		float smoothZ = Mathf.Lerp(myTransform.position.z, ball.transform.position.z, Time.deltaTime * 0.5f);
+		Vector3 newPosZ = myTransform.position;
+		newPosZ.z = smoothZ;
+		myTransform.position = newPosZ;
 		}
 		
 		// tiro (allowed to swing) follows the Interact flags: set once the opponent's side hit,
